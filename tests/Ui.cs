@@ -35,7 +35,7 @@ namespace RevitDeploymentUtility.Tests
         }
 
         // Accepts the agreement, selects the tab, fills the path fields (name, text pairs) and
-        // clicks Execute; returns the message shown.
+        // clicks Execute; returns the message shown (Mono's MessageBox keeps it in msgbox_text).
         public static string Execute(string tab, params string[] fields)
         {
             using (Form1 form = Start())
