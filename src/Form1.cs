@@ -100,9 +100,10 @@ namespace RevitDeploymentUtility
             doc.XmlResolver = null;
 
             // xpath strings we will use to query the documnet
-            string FileElementFormat = "//File[@Name='{0}']";
-            string SectionElementFormat = "//File[@Name='{0}']/Section[@Name='{1}']";
-            string DataElementFormat = "//File[@Name='{0}']/Section[@Name='{1}']/Data[@Key='{2}']";
+            // the names go in as quoted literals, see XPathLiteral
+            string FileElementFormat = "//File[@Name={0}]";
+            string SectionElementFormat = "//File[@Name={0}]/Section[@Name={1}]";
+            string DataElementFormat = "//File[@Name={0}]/Section[@Name={1}]/Data[@Key={2}]";
 
             // ensure there is valid data
             if (!File.Exists(strRevitIni))
@@ -199,7 +200,8 @@ namespace RevitDeploymentUtility
                     // add section element
                     // 
                     strElementXPath = String.Format(
-                      SectionElementFormat, strIniFileName, strSection, strKey
+                      SectionElementFormat, XPathLiteral(strIniFileName),
+                      XPathLiteral(strSection), XPathLiteral(strKey)
                     );
 
                     // The section is looked up inside the File element named after the ini file
@@ -216,7 +218,8 @@ namespace RevitDeploymentUtility
                         // if File element does not exist, create it
                         // 
                         strElementXPath = String.Format(
-                          FileElementFormat, strIniFileName, strSection, strKey
+                          FileElementFormat, XPathLiteral(strIniFileName),
+                          XPathLiteral(strSection), XPathLiteral(strKey)
                         );
 
                         System.Xml.XmlElement fileElement = doc.SelectSingleNode(
@@ -246,7 +249,8 @@ namespace RevitDeploymentUtility
                     // in the original inifile.xml
                     //
                     strElementXPath = String.Format(
-                      DataElementFormat, strIniFileName, strSection, strKey
+                      DataElementFormat, XPathLiteral(strIniFileName),
+                      XPathLiteral(strSection), XPathLiteral(strKey)
                     );
 
                     // Removing old Data entries before adding the new one keeps a single entry per
@@ -287,6 +291,21 @@ namespace RevitDeploymentUtility
             System.Windows.Forms.MessageBox.Show(
               this, Resources.IniFileComplete
             );
+        }
+
+        private static string XPathLiteral(string value)
+        {
+            // An XPath literal cannot escape its own quote, so a name holding an apostrophe is
+            // quoted with double quotes, and one holding both is joined with concat().
+            if (!value.Contains("'"))
+            {
+                return "'" + value + "'";
+            }
+            if (!value.Contains("\""))
+            {
+                return "\"" + value + "\"";
+            }
+            return "concat('" + value.Replace("'", "', \"'\", '") + "')";
         }
         #endregion
 

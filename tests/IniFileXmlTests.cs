@@ -44,6 +44,23 @@ namespace RevitDeploymentUtility.Tests
         }
 
         [Fact]
+        public void ReplacesKeysWhoseFileSectionOrKeyNameHoldsQuotes()
+        {
+            string folder = Ui.NewFolder();
+            string ini = Path.Combine(folder, "it's.ini");
+            string original = Path.Combine(folder, "original.xml");
+            File.WriteAllText(ini, "[Tom's]\r\nUser's Path=C:\\Lib\r\nThe \"Old\" User's=1\r\n");
+            File.WriteAllText(original, "<IniFiles><File Name=\"it's.ini\"><Section Name=\"Tom's\"><Data Key=\"User's Path\">D:\\Old</Data></Section></File></IniFiles>");
+
+            Assert.Equal(Resources.IniFileComplete, Build(folder, ini, original));
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(folder, "out.xml"));
+            Assert.Equal(new[] { "C:\\Lib", "1" },
+              doc.SelectNodes("//Data").Cast<XmlNode>().Select(n => n.InnerText));
+        }
+
+        [Fact]
         public void ReportsAMissingIniAndAnOriginalThatIsNotXml()
         {
             string folder = Ui.NewFolder();
