@@ -74,9 +74,16 @@ namespace RevitDeploymentUtility.Tests
                 }
             };
             timer.Start();
-            click();
-            timer.Stop();
-            timer.Dispose();
+            try
+            {
+                click();
+            }
+            finally
+            {
+                // a click that throws must not leave the timer to answer the next test's window
+                timer.Stop();
+                timer.Dispose();
+            }
         }
 
         public static string NewFolder()
